@@ -18,13 +18,15 @@ namespace ImportaSicard
             dlg.Multiselect = false;
 
             DialogResult dr = dlg.ShowDialog();
+            string file = dlg.FileName;
+            dlg.Dispose();
 
             // Cancel or close leaves the event unchanged.
             if (!(dr == DialogResult.OK))
                 return;
 
             DatiProgetto datiProgetto = new DatiProgetto();
-            datiProgetto.Apri(dlg.FileName);
+            datiProgetto.Apri(file);
 
             DatiGara gara1 = datiProgetto.Gara;
 
