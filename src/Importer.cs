@@ -22,7 +22,7 @@ namespace ImportaSicard
             dlg.Dispose();
 
             // Cancel or close leaves the event unchanged.
-            if (!(dr == DialogResult.OK))
+            if (dr != DialogResult.OK)
                 return;
 
             DatiProgetto datiProgetto = new DatiProgetto();
