@@ -28,10 +28,7 @@ namespace ImportaSicard
             DatiProgetto datiProgetto = new DatiProgetto();
             datiProgetto.Apri(file);
 
-            DatiGara gara1 = datiProgetto.Gara;
-
-
-            Dictionary<int, DatiAtleta> atleti1 = gara1.Atleti;
+            Dictionary<int, DatiAtleta> atleti1 = datiProgetto.Gara.Atleti;
 
             Dictionary<int, DatiAtleta> atleti = gara.Atleti;
 
